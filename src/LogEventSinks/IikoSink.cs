@@ -19,7 +19,7 @@ namespace Plugin.Extension.LogEventSinks
         /// </summary>
         public void Emit(LogEvent logEvent)
         {
-            var message = logEvent.RenderMessage(_formatProvider);
+            var message = logEvent.RenderMessage(_formatProvider ?? System.Globalization.CultureInfo.CurrentCulture);
 
             // This is checked before the plain Error branch so the exception reaches the host log.
             // Otherwise only the rendered message is passed.
