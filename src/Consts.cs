@@ -7,7 +7,7 @@ namespace Plugin.Extension
     public static class Consts
     {
         public const int PluginLicenseModuleId = 0;
-        public const string IikoUserPin = "<user-pin>";
+        public static readonly string IikoUserPin = System.Environment.GetEnvironmentVariable("PLUGIN_USER_PIN");
         public const string SentryDsn = "https://<sentry-key>@sentry.example/65";
         public const string ElkUrl = "https://crm4rest.elk.example";
         public const string ReleaseVersion = "0.2.2";
